@@ -13,7 +13,7 @@ namespace Utils {
 			string target = string.Empty;
 			if (Input.GetMouseButtonDown (0)) {	
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
-				RaycastHit hitInfo = new RaycastHit ();
+				RaycastHit hitInfo;
 				if(Physics.Raycast(ray, out hitInfo, 10000)) {
 					target = hitInfo.collider.name;
 				}
